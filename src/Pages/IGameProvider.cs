@@ -1,0 +1,7 @@
+using objlib;
+
+namespace zalvono.Pages {
+    public interface IGameProvider {
+        Game GameReference { get; set; }
+    }
+}
