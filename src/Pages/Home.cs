@@ -156,6 +156,7 @@ namespace zalvono.Pages {
             this.pictureBox1.Size = new System.Drawing.Size(1018, 135);
             this.pictureBox1.TabIndex = 0;
             this.pictureBox1.TabStop = false;
+            this.pictureBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.KenoDisplay_Down);
             // 
             // CheckTicketButton
             // 
