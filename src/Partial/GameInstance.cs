@@ -11,7 +11,8 @@ namespace zalvono.Partial
     using zalvono.Popups;
     using zalvono.Tasks;
     using zalvono.Tasks.TaskList;
-    using zalvono.Tasks.TaskResources;
+    using static zalvono.Tasks.TaskResources;
+    using Message = zalvono.Popups.Message;
 
     public partial class GameInstance : Page, IPanelProvider, IGameProvider
     {
