@@ -70,9 +70,7 @@ namespace TicketServer {
                 message = "A ticket has no lines, or a line lacks numbers or a wager";
                 return;
             }
-            lock (Listener) {
-                File.AppendAllText(LogPath, tickets.ToString(Formatting.None) + Environment.NewLine);
-            }
+            File.AppendAllText(LogPath, tickets.ToString(Formatting.None) + Environment.NewLine);
             code = 200;
             message = "Tickets accepted";
         }
