@@ -46,14 +46,10 @@ namespace zalvono.Tests {
             dtsvc.Services.TicketService.Url = url;
             Program.Authentication = new Credentials { AgentId = "AGENT7", AuthToken = token };
             Program.PrintService = new Tasks.PrintService(printer);
-            using (Answer<Message>(m => Press(Find(m, "GoButton")))) {
-                foreach (var line in new[] { Tuple.Create(0, "1PM"), Tuple.Create(2, "9PM"), Tuple.Create(1, "1PM") }) {
-                    Control game = Games(main)[line.Item1];
-                    Press(Find(game, "QPButton"));
-                    Press(Find(game, "Wager2Button"));
-                    Press(Find(game, line.Item2));
-                    Press(Find(game, "GoButton"));
-                }
+            foreach (var line in new[] { Tuple.Create(0, "1PM"), Tuple.Create(2, "9PM"), Tuple.Create(1, "1PM") }) {
+                Control game = Games(main)[line.Item1];
+                Play(game, line.Item2);
+                Press(Find(game, "GoButton"));
             }
             using (Answer<Final>(f => Press(Find(f, "GoButton")))) {
                 Press(Find(main, "->"));

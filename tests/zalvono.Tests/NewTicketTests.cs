@@ -12,17 +12,6 @@ namespace zalvono.Tests {
     /// </summary>
     public class NewTicketTests {
 
-        /// <summary>
-        /// Plays a quick-pick line on the game panel with a wager of 2 and the given draw button.
-        /// </summary>
-        static void Play(Control game, string draw) {
-            Press(Find(game, "QPButton"));
-            Press(Find(game, "Wager2Button"));
-            using (Answer<Message>(m => Press(Find(m, "GoButton")))) {
-                Press(Find(game, draw));
-            }
-        }
-
         static ListView List(Form main) {
             return (ListView)Find(main, "listView1");
         }

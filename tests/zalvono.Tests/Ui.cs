@@ -50,6 +50,17 @@ namespace zalvono.Tests {
             });
         }
 
+        /// <summary>
+        /// Plays a quick-pick line on the game panel with a wager of 2 and the given draw button.
+        /// </summary>
+        public static void Play(Control game, string draw) {
+            Press(Find(game, "QPButton"));
+            Press(Find(game, "Wager2Button"));
+            using (Answer<Popups.Message>(m => Press(Find(m, "GoButton")))) {
+                Press(Find(game, draw));
+            }
+        }
+
         public static Control Find(Control root, string nameOrText) {
             return All(root).First(c => c.Name == nameOrText || c.Text == nameOrText);
         }
