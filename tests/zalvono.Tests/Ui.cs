@@ -40,12 +40,15 @@ namespace zalvono.Tests {
         }
 
         /// <summary>
-        /// Starts the program and opens NEW TICKET, waiting for the game grid to fill.
+        /// Starts the program and opens NEW TICKET, waiting for the game grid to fill on the window's
+        /// thread.
         /// </summary>
         public static void StartNewTicket(Action<Form> body) {
             Start(main => {
                 Press(Find(main, "button4"));
                 WaitFor(() => Games(main).Length == 3);
+                // Game panels made on the worker are never drawn and take no touches.
+                Assert.All(Games(main), g => Assert.False(g.InvokeRequired, "game panel made off the window's thread"));
                 body(main);
             });
         }

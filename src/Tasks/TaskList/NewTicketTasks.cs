@@ -20,7 +20,7 @@ namespace zalvono.Tasks.TaskList {
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Games.json");
             List<Game> games = JsonConvert.DeserializeObject<List<Game>>(File.ReadAllText(path));
 
-            panel.Invoke((MethodInvoker)delegate {
+            panel.BeginInvoke((MethodInvoker)delegate {
                 foreach (Game game in games) {
                     panel.Controls.Add(new GameInstance(game).PanelToSwitch);
                 }
