@@ -20,10 +20,10 @@ namespace zalvono.Pages {
         }
 
         /// <summary>
-        /// Shows the given popup modally over owner, as Popup.Pop does.
+        /// Shows the given popup modally over owner, through Popup.Pop.
         /// </summary>
         public DialogResult Pop(IWin32Window owner, Popup provider) {
-            return provider.ShowDialog(owner);
+            return provider.Pop(owner, provider);
         }
     }
 }
