@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using objlib;
 using zalvono.Popups;
@@ -101,7 +102,7 @@ namespace zalvono.Pages {
                         if (Tasks.TaskResources.NewTicketTaskResources.CheckoutGameList[z].SelectedDrawTime.Period == Compare.SelectedDrawTime.Period) {
                             // List view rows and CheckoutGameList stay index-aligned, so row z
                             // holds the wager of line z; "$2.50" parses as 2.50.
-                            Package.Total += Convert.ToDecimal(this.listView1.Items[z].SubItems[2].Text.Replace("$", ""));
+                            Package.Total += Convert.ToDecimal(this.listView1.Items[z].SubItems[2].Text.Replace("$", ""), CultureInfo.InvariantCulture);
                             // Both the row and the list entry are removed at the same index, which
                             // keeps the two lists aligned.
                             this.listView1.Items.RemoveAt(z);
@@ -175,15 +176,20 @@ namespace zalvono.Pages {
             } else if (Result == DialogResult.Cancel) {
                 WindowFinal.Close();
             }
+            WindowFinal.Dispose();
         }
+
+        private static long LastTicketID;
 
         //Seconds since Jan 1, 2015
         private string SecondsSinceJan {
             get {
                 DateTime epoch = new DateTime(2015, 1, 1, 0, 0, 0, 0);
-                // The value is rounded to four decimals and the point removed: 12.3456 s gives
-                // "123456" and 12.5 s gives "125".
-                return Math.Round((DateTime.Now - epoch).TotalSeconds, 4).ToString().Replace(".", "");
+                // Counted in ten-thousandths of a second, so 12.3456 s gives "123456" and 12.5 s
+                // gives "125000"; a value not above the last one given is raised past it, so
+                // tickets built within one clock tick still get their own identifiers.
+                LastTicketID = Math.Max(LastTicketID + 1, (DateTime.Now - epoch).Ticks / 1000);
+                return LastTicketID.ToString();
             }
         }
 

@@ -144,9 +144,8 @@ namespace zalvono.Partial
         private void CustomNumbersButton_Click(object sender, MouseEventArgs e)
         {
             SetButtonTarget(sender as Button, QPOrCusomButtons, true);
-            QuickPick = false;
             NumberSelector popup = new NumberSelector(GameReference.Way.Picks, GameReference.Way.FirstSet.MinBall, GameReference.Way.FirstSet.MaxBall, GameReference.Way.FirstSet.AllowDuplication);
-            // If the dialog is cancelled, the earlier numbers and QuickPick = false remain. The
+            // If the dialog is cancelled, the earlier numbers and their QuickPick flag remain. The
             // button stays highlighted, and CheckGoButton still runs.
             DialogResult dlgRes = popup.ShowDialog(this);
             if (dlgRes == DialogResult.Cancel)
@@ -155,9 +154,11 @@ namespace zalvono.Partial
             }
             else if (dlgRes == DialogResult.OK)
             {
+                QuickPick = false;
                 GameReference.Numbers = popup.Numbers;
                 NumbersTextBox.Text = GameReference.NumbersUI;
             }
+            popup.Dispose();
             CheckGoButton();
         }
 
@@ -209,6 +210,7 @@ namespace zalvono.Partial
                 GameReference.Wager = popup.Wager;
                 WagerTextBox.Text = GameReference.WagerUI;
             }
+            popup.Dispose();
             CheckGoButton();
         }
 

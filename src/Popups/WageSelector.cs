@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace zalvono.Popups
@@ -121,10 +122,11 @@ namespace zalvono.Popups
         private void button13_Click(object sender, EventArgs e)
         {
             Current = Current.Trim();
-            // The dollar sign must go before parsing; "$12.50" becomes "12.50" and parses as 12.5.
+            // The dollar sign must go before parsing; "$12.50" becomes "12.50" and parses as 12.5,
+            // the point being the decimal point in any culture.
             Current = Current.Replace("$", "");
             double bet;
-            if (!double.TryParse(Current, out bet))
+            if (!double.TryParse(Current, NumberStyles.Float, CultureInfo.InvariantCulture, out bet))
             {
                 Current = "$";
                 textBox1.Text = Current;

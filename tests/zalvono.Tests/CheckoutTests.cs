@@ -62,9 +62,13 @@ namespace zalvono.Tests {
             return draw.Year + "-" + draw.Month + "-" + draw.Day;
         }
 
+        /// <summary>
+        /// Runs on a terminal whose culture writes decimals with a comma; the wagers and ticket
+        /// identifiers must read the same.
+        /// </summary>
         [Fact]
         public void CheckoutPostsOneTicketPerDrawTimeAndPrintsEach() {
-            StartNewTicket(main => {
+            InCulture("de-DE", () => StartNewTicket(main => {
                 Checkout(main, "token7");
                 WaitFor(() => main.Controls.Find("button4", true).Any());
 
@@ -75,6 +79,12 @@ namespace zalvono.Tests {
                 Assert.Equal("LOTTO 5", (string)tickets[1]["GameLines"].Single()["Name"]);
                 Assert.All(tickets, t => Assert.Equal("AGENT7", (string)t["agentId"]));
 
+                // Each ticket its own identifier: ten-thousandths of a second since 2015.
+                long seconds = (long)(DateTime.Now - new DateTime(2015, 1, 1)).TotalSeconds;
+                long[] ids = tickets.Select(t => long.Parse((string)t["TicketID"])).ToArray();
+                Assert.NotEqual(ids[0], ids[1]);
+                Assert.All(ids, id => Assert.InRange(id / 10000, seconds - 60, seconds));
+
                 string receipts = File.ReadAllText(printer);
                 Assert.Equal(2, receipts.Split(new[] { "TICKET " }, StringSplitOptions.None).Length - 1);
                 Assert.Contains("TOTAL $4.00", receipts);
@@ -82,7 +92,7 @@ namespace zalvono.Tests {
                 Assert.Contains("LOTTO 5", receipts);
                 Assert.Contains(" PM9", receipts);
                 Assert.Empty(Tasks.TaskResources.NewTicketTaskResources.CheckoutGameList);
-            });
+            }));
         }
 
         [Fact]

@@ -87,6 +87,18 @@ namespace zalvono.Tests {
                     Press(Find(game, "CustomWagerButton"));
                 }
                 Assert.Equal("$12.50", wager.Text);
+
+                // A culture with a decimal comma takes the point button as the decimal point too.
+                InCulture("de-DE", () => {
+                    using (Answer<WageSelector>(w => {
+                        foreach (string button in new[] { "button7", "button12", "button5", "button13" }) {
+                            Press(Find(w, button));
+                        }
+                    })) {
+                        Press(Find(game, "CustomWagerButton"));
+                    }
+                });
+                Assert.Equal("$7.50", wager.Text);
             });
         }
 

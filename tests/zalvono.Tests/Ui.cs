@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -61,6 +62,19 @@ namespace zalvono.Tests {
             Press(Find(game, "Wager2Button"));
             using (Answer<Popups.Message>(m => Press(Find(m, "GoButton")))) {
                 Press(Find(game, draw));
+            }
+        }
+
+        /// <summary>
+        /// Runs body with the thread's culture set to name, as on a terminal set up for it.
+        /// </summary>
+        public static void InCulture(string name, Action body) {
+            CultureInfo was = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try {
+                body();
+            } finally {
+                Thread.CurrentThread.CurrentCulture = was;
             }
         }
 
