@@ -112,5 +112,22 @@ namespace zalvono.Tests {
                 Assert.False(File.Exists(serverLog));
             });
         }
+
+        [Fact]
+        public void UnreachableServerShowsAMessageAndPrintsNothing() {
+            StartNewTicket(main => {
+                server.Dispose();
+                string text = null;
+                using (Answer<Message>(m => {
+                    text = Find(m, "richTextBox1").Text;
+                    Press(Find(m, "GoButton"));
+                })) {
+                    Checkout(main, "token7");
+                    WaitFor(() => text != null && main.Controls.Find("button4", true).Any());
+                }
+                Assert.StartsWith("The ticket server could not be reached.", text);
+                Assert.False(File.Exists(printer));
+            });
+        }
     }
 }

@@ -15,11 +15,18 @@ namespace dtsvc.Services {
         public static string Url;
 
         /// <summary>
-        /// Posts all tickets in one request and returns the server's answer.
+        /// Posts all tickets in one request and returns the server's answer, or a status with code 0
+        /// when the server can't be reached.
         /// </summary>
         public static async Task<TicketServiceResponse> PostTicket(string client, string authToken, string agentId, string terminalId, string terminalSerial, List<Ticket> tickets) {
             string body = JsonConvert.SerializeObject(new { client, authToken, agentId, terminalId, terminalSerial, tickets });
-            HttpResponseMessage response = await Client.PostAsync(Url, new StringContent(body, Encoding.UTF8, "application/json")).ConfigureAwait(false);
+            HttpResponseMessage response;
+            try {
+                response = await Client.PostAsync(Url, new StringContent(body, Encoding.UTF8, "application/json")).ConfigureAwait(false);
+            } catch (HttpRequestException e) {
+                // No answer at all is told to the caller as a status, the same way as a refusal.
+                return new TicketServiceResponse { status = new ResponseStatus { code = 0, description = "No answer", logMessage = e.Message, userMessage = "The ticket server could not be reached" } };
+            }
             string answer = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
             return JsonConvert.DeserializeObject<TicketServiceResponse>(answer);
         }
