@@ -23,12 +23,12 @@ namespace zalvono.Popups
         /// Handlers run on MouseDown, so a single touch sets the result and closes the modal
         /// dialog.
         /// </summary>
-        private void button13_Click(object sender, System.EventArgs e)
+        private void GoButton_Click(object sender, System.EventArgs e)
         {
             DialogResult = DialogResult.OK;
         }
 
-        private void button14_Click(object sender, System.EventArgs e)
+        private void CancelButton_Click(object sender, System.EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
         }
@@ -73,7 +73,7 @@ namespace zalvono.Popups
             this.CancelButton.TabIndex = 16;
             this.CancelButton.Text = "X";
             this.CancelButton.UseVisualStyleBackColor = false;
-            this.CancelButton.MouseDown += new MouseEventHandler(this.button14_Click);
+            this.CancelButton.MouseDown += new MouseEventHandler(this.CancelButton_Click);
             // 
             // GoButton
             // 
@@ -86,7 +86,7 @@ namespace zalvono.Popups
             this.GoButton.TabIndex = 17;
             this.GoButton.Text = "->";
             this.GoButton.UseVisualStyleBackColor = false;
-            this.GoButton.MouseDown += new MouseEventHandler(this.button13_Click);
+            this.GoButton.MouseDown += new MouseEventHandler(this.GoButton_Click);
             // 
             // Final
             // 

@@ -32,11 +32,11 @@ namespace zalvono.Popups
         /// Wired to MouseDown rather than Click, so the dialog closes on first touch instead of on
         /// release.
         /// </summary>
-        private void button13_Click(object sender, System.EventArgs e)
+        private void GoButton_Click(object sender, System.EventArgs e)
         {
             DialogResult = DialogResult.OK;
         }
-        private void button14_Click(object sender, System.EventArgs e)
+        private void CancelButton_Click(object sender, System.EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
         }
@@ -72,7 +72,7 @@ namespace zalvono.Popups
             this.CancelButton.TabIndex = 16;
             this.CancelButton.Text = "X";
             this.CancelButton.UseVisualStyleBackColor = false;
-            this.CancelButton.MouseDown += new MouseEventHandler(this.button14_Click);
+            this.CancelButton.MouseDown += new MouseEventHandler(this.CancelButton_Click);
             // 
             // GoButton
             // 
@@ -85,7 +85,7 @@ namespace zalvono.Popups
             this.GoButton.TabIndex = 17;
             this.GoButton.Text = "->";
             this.GoButton.UseVisualStyleBackColor = false;
-            this.GoButton.MouseDown += new MouseEventHandler(this.button13_Click);
+            this.GoButton.MouseDown += new MouseEventHandler(this.GoButton_Click);
             // 
             // richTextBox1
             // 
