@@ -39,7 +39,7 @@ namespace zalvono.Popups
         /// Appends one digit to the buffer and mirrors it into the display, e.g. "$1" plus 2 gives
         /// "$12".
         /// </summary>
-        private void Click(int num)
+        private void AppendDigit(int num)
         {
             Current += num.ToString();
             textBox1.Text = Current;
@@ -47,7 +47,7 @@ namespace zalvono.Popups
 
         private void button11_Click(object sender, EventArgs e)
         {
-            Click(0);
+            AppendDigit(0);
         }
 
         /// <summary>
@@ -62,47 +62,47 @@ namespace zalvono.Popups
 
         private void button1_Click(object sender, EventArgs e)
         {
-            Click(1);
+            AppendDigit(1);
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            Click(2);
+            AppendDigit(2);
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-            Click(3);
+            AppendDigit(3);
         }
 
         private void button6_Click(object sender, EventArgs e)
         {
-            Click(6);
+            AppendDigit(6);
         }
 
         private void button5_Click(object sender, EventArgs e)
         {
-            Click(5);
+            AppendDigit(5);
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
-            Click(4);
+            AppendDigit(4);
         }
 
-        private void NumberSelector_Load(object sender, EventArgs e)
+        private void WageSelector_Load(object sender, EventArgs e)
         {
 
         }
 
         private void button8_Click(object sender, EventArgs e)
         {
-            Click(8);
+            AppendDigit(8);
         }
 
         private void button9_Click(object sender, EventArgs e)
         {
-            Click(9);
+            AppendDigit(9);
         }
 
         private void button10_Click(object sender, EventArgs e)
@@ -112,7 +112,7 @@ namespace zalvono.Popups
 
         private void button7_Click(object sender, EventArgs e)
         {
-            Click(7);
+            AppendDigit(7);
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace zalvono.Popups
             this.Controls.Add(this.button1);
             this.Name = "WageSelector";
             this.Text = "NumberSelector";
-            this.Load += new EventHandler(this.NumberSelector_Load);
+            this.Load += new EventHandler(this.WageSelector_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
