@@ -45,7 +45,7 @@ namespace zalvono.Pages {
         /// <summary>
         /// This handler is wired to button4, the NEW TICKET button.
         /// </summary>
-        private void button1_Click(object sender, MouseEventArgs e) {
+        private void button4_Click(object sender, MouseEventArgs e) {
             this.Switch(new NewTicket());
         }
 
@@ -137,7 +137,7 @@ namespace zalvono.Pages {
             this.button4.TabIndex = 6;
             this.button4.Text = "NEW TICKET";
             this.button4.UseVisualStyleBackColor = true;
-            this.button4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button1_Click);
+            this.button4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button4_Click);
             // 
             // VersionLabel
             // 
