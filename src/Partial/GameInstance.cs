@@ -39,7 +39,7 @@ namespace zalvono.Partial
             Button b = sender as Button;
             if (b == QPButton || b == CustomNumbersButton)
             {
-                SetButtonTarget(b, QPOrCusomButtons, true);
+                SetButtonTarget(b, QPOrCustomButtons, true);
             }
             else if (b == Wager1Button || b == Wager2Button || b == Wager5Button || b == Wager10Button || b == CustomWagerButton)
             {
@@ -86,12 +86,12 @@ namespace zalvono.Partial
         }
 
         /// <summary>
-        /// Resets every button in the group, then paints the target. With bo false, the group is
-        /// painted selected and the target unselected.
+        /// Resets every button in the group, then paints the target. With selected false, the group
+        /// is painted selected and the target unselected.
         /// </summary>
-        private void SetButtonTarget(Button b, Button[] others, bool bo = true)
+        private void SetButtonTarget(Button b, Button[] others, bool selected = true)
         {
-            if (!bo)
+            if (!selected)
             {
                 SetButton(others, true);
                 b.ForeColor = Color.Black;
@@ -106,12 +106,12 @@ namespace zalvono.Partial
         }
 
         /// <summary>
-        /// When bo is true, every button gets the selected look; when false, every button is reset
-        /// to black on white.
+        /// When selected is true, every button gets the selected look; when false, every button is
+        /// reset to black on white.
         /// </summary>
-        private void SetButton(Button[] b, bool bo)
+        private void SetButton(Button[] b, bool selected)
         {
-            if (bo)
+            if (selected)
             {
                 foreach (Button button in b)
                 {
@@ -131,7 +131,7 @@ namespace zalvono.Partial
 
         private void QPButton_Click(object sender, MouseEventArgs e)
         {
-            SetButtonTarget(sender as Button, QPOrCusomButtons, true);
+            SetButtonTarget(sender as Button, QPOrCustomButtons, true);
             QuickPick = true;
             // The upper bound passed here is MaxBall + 1, while NumberSelector is given MaxBall
             // itself.
@@ -143,7 +143,7 @@ namespace zalvono.Partial
 
         private void CustomNumbersButton_Click(object sender, MouseEventArgs e)
         {
-            SetButtonTarget(sender as Button, QPOrCusomButtons, true);
+            SetButtonTarget(sender as Button, QPOrCustomButtons, true);
             NumberSelector popup = new NumberSelector(GameReference.Way.Picks, GameReference.Way.FirstSet.MinBall, GameReference.Way.FirstSet.MaxBall, GameReference.Way.FirstSet.AllowDuplication);
             // If the dialog is cancelled, the earlier numbers and their QuickPick flag remain. The
             // button stays highlighted, and CheckGoButton still runs.
@@ -753,7 +753,7 @@ namespace zalvono.Partial
         public Button QPButton;
         public RichTextBox NumbersTextBox;
         public Button[] AllButtons;
-        public Button[] QPOrCusomButtons;
+        public Button[] QPOrCustomButtons;
         public Button[] WagerButtons;
         public Button[] ConsecButtons;
         public Button[] PeriodButtons;
@@ -802,7 +802,7 @@ namespace zalvono.Partial
 
             // Each group below is one mutually exclusive choice, and selecting a member resets the
             // rest of its group.
-            QPOrCusomButtons = new List<Button>
+            QPOrCustomButtons = new List<Button>
             {
                 CustomNumbersButton,
                 QPButton
