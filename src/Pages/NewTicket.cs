@@ -147,7 +147,7 @@ namespace zalvono.Pages {
                     Ticket.drawDate = NextTopOfHour.Year + "-" + NextTopOfHour.Month + "-" + NextTopOfHour.Day;
                     Ticket.drawType = "" + Ticket.GameLines[0].SelectedDrawTime.Period;
                     // The identifier is read again for each ticket, from the current clock.
-                    Ticket.TicketID = SecondsSinceJan;
+                    Ticket.TicketID = NextTicketID;
                     pack.TimeForNextDraw = NextTopOfHour;
                     pack.Ticket = Ticket;
                     Tickets.Add(Ticket);
@@ -181,8 +181,8 @@ namespace zalvono.Pages {
 
         private static long LastTicketID;
 
-        //Seconds since Jan 1, 2015
-        private string SecondsSinceJan {
+        //Ten-thousandths of a second since Jan 1, 2015
+        private string NextTicketID {
             get {
                 DateTime epoch = new DateTime(2015, 1, 1, 0, 0, 0, 0);
                 // Counted in ten-thousandths of a second, so 12.3456 s gives "123456" and 12.5 s
