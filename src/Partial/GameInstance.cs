@@ -288,16 +288,16 @@ namespace zalvono.Partial
 
             // The current time is pushed forward 30 minutes, so today's draw counts as closed half
             // an hour before it starts.
-            DateTime now = DateTime.Now.AddHours(0.5);
+            DateTime buffered = DateTime.Now.AddHours(0.5);
 
             DateTime selectedTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
-            // The Periods value is read as hours after midnight today. If PM9 were 21, the draw
-            // would be 21:00 and the cutoff 20:30.
+            // The Periods value is read as hours after midnight today. PM9 is 21, so the draw is
+            // 21:00 and the cutoff 20:30.
             selectedTime = selectedTime.AddHours((int)GameReference.SelectedDrawTime.Period);
 
             // The selection is kept either way; the message only tells the clerk that the draw
             // falls on the next day at the same hour.
-            if (now >= selectedTime)
+            if (buffered >= selectedTime)
             {
                 Pop(this, new Message(
                         "Inform the customer that the draw has been moved to\n " +
@@ -315,10 +315,10 @@ namespace zalvono.Partial
 
             // The same half-hour cutoff rule applies as for the evening draw, using the midday
             // period.
-            DateTime now = DateTime.Now.AddHours(0.5);
+            DateTime buffered = DateTime.Now.AddHours(0.5);
             DateTime selectedTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
             selectedTime = selectedTime.AddHours((int)GameReference.SelectedDrawTime.Period);
-            if (now >= selectedTime)
+            if (buffered >= selectedTime)
             {
                 Pop(this, new Message(
                         "Inform the customer that the draw has been moved to\n " +
